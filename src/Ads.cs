@@ -102,6 +102,7 @@ public class Ads : MonoBehaviour
 
 
             Playhaven.init(PHandroidAppToken, PHandroidAppSecret);
+            PlayhavenManager.contentRequestFailedEvent += contentRequestFailedEvent;
 
             //Unity Ads
             while (!Advertisement.isReady())

@@ -76,7 +76,10 @@ public class AdsTests
     [Fact]
     public void ShowUnityRewardVideoShowsItsZoneOnlyWhenReady()
     {
+        ShowResult? seen = null;
+        Ads.al = result => seen = result;
         Assert.Contains("Unity Ads shows rewardedVideoZone", Run("showUnityRewardVideo"));
+        Assert.Equal(ShowResult.Finished, seen);
         Advertisement.isSupported = false;
         Assert.DoesNotContain(" shows ", Run("showUnityRewardVideo"));
     }

@@ -27,7 +27,7 @@ public class Ads : MonoBehaviour
     public static int counter = 0;
 
 
-    public static Action<ShowResult> al;
+    public static Action<ShowResult> rewardCallback;
 
     public static Ads Instance
     {
@@ -123,7 +123,7 @@ public class Ads : MonoBehaviour
         // Show an ad:
         if (Advertisement.isReady("rewardedVideoZone"))
         {
-            Advertisement.Show("rewardedVideoZone", new ShowOptions { resultCallback = al });
+            Advertisement.Show("rewardedVideoZone", new ShowOptions { resultCallback = rewardCallback });
         }
     }
 

@@ -77,7 +77,7 @@ public class AdsTests
     public void ShowUnityRewardVideoShowsItsZoneOnlyWhenReady()
     {
         ShowResult? seen = null;
-        Ads.al = result => seen = result;
+        Ads.rewardCallback = result => seen = result;
         Assert.Contains("Unity Ads shows rewardedVideoZone", Run("showUnityRewardVideo"));
         Assert.Equal(ShowResult.Finished, seen);
         Advertisement.isSupported = false;
